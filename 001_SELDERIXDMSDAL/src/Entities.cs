@@ -1,0 +1,53 @@
+namespace SELDERIX.DMS.DAL
+{
+    using System.Data.Entity;
+    using System.Data.Entity.Infrastructure;
+    using System.ComponentModel.DataAnnotations.Schema;
+    
+    public class Entities : DbContext
+    {
+        /// <summary>
+        /// DbContext fills public DbSet properties itself when the context is created.
+        /// </summary>
+        private DbSet<Model.REGDATA> rEGDATA;
+        private DbSet<Model.REP> rEP;
+        /// <summary>
+        /// Needs a connection string named Entities in the application config.
+        /// </summary>
+        public Entities()
+            : base("name=Entities")
+        {
+        }
+    
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            // OnModelCreating runs only when the model is built from classes; throwing here means
+            // the model must come from the mapping metadata named in the connection string.
+            throw new UnintentionalCodeFirstException();
+        }
+    
+        public DbSet<Model.REGDATA> REGDATA
+        {
+            get
+            {
+                return this.rEGDATA;
+            }
+            set
+            {
+                this.rEGDATA = value;
+            }
+        }
+    
+        public DbSet<Model.REP> REP
+        {
+            get
+            {
+                return this.rEP;
+            }
+            set
+            {
+                this.rEP = value;
+            }
+        }
+    }
+}
