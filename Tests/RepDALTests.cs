@@ -39,6 +39,19 @@ namespace SELDERIX.DMS.Tests
         }
 
         [Fact]
+        public void AddtoRepLetsGoOfARepresentativeThatCouldNotBeSaved()
+        {
+            var repDAL = new RepDAL();
+            Assert.True(repDAL.AddtoRep(new REP { NO = "A1", NAME = "Lin" }));
+            Assert.False(repDAL.AddtoRep(new REP { NO = "A1", NAME = "Wu" }));
+            Assert.False(repDAL.AddtoRep(null));
+
+            Assert.True(repDAL.AddtoRep(new REP { NO = "A2", NAME = "Chen" }));
+            Assert.Equal("Lin", new RepDAL().GetFromRep("A1").NAME);
+            Assert.Equal("Chen", new RepDAL().GetFromRep("A2").NAME);
+        }
+
+        [Fact]
         public void UpdateRepCopiesFourFieldsOnly()
         {
             Assert.True(new RepDAL().AddtoRep(new REP { NO = "A1", NAME = "Lin", TEL = "02-1234", ADDRESS1 = "Old Road" }));

@@ -23,6 +23,9 @@ namespace SELDERIX.DMS.DAL
             }
             catch (Exception)
             {
+                // Let go of the rep that could not be saved, or the shared context would try to
+                // insert it again with every later SaveChanges.
+                DMSDAL.REP.Local.Remove(rep);
                 return false;
             }
             return true;
