@@ -61,9 +61,5 @@ public class WriteModel : Task
         return true;
     }
 
-    void Write(string file, string text)
-    {
-        Directory.CreateDirectory(OutputPath);
-        File.WriteAllText(Path.Combine(OutputPath, file), text);
-    }
+    void Write(string file, string text) => File.WriteAllText(Path.Combine(OutputPath, file), text);
 }
