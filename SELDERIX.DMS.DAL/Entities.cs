@@ -9,8 +9,8 @@ namespace SELDERIX.DMS.DAL
         /// <summary>
         /// DbContext fills public DbSet properties itself when the context is created.
         /// </summary>
-        private DbSet<Model.REGDATA> rEGDATA;
-        private DbSet<Model.REP> rEP;
+        private DbSet<Model.REGDATA> regData;
+        private DbSet<Model.REP> rep;
         /// <summary>
         /// Needs a connection string named Entities in the application config.
         /// </summary>
@@ -30,11 +30,11 @@ namespace SELDERIX.DMS.DAL
         {
             get
             {
-                return this.rEGDATA;
+                return this.regData;
             }
             set
             {
-                this.rEGDATA = value;
+                this.regData = value;
             }
         }
     
@@ -42,11 +42,11 @@ namespace SELDERIX.DMS.DAL
         {
             get
             {
-                return this.rEP;
+                return this.rep;
             }
             set
             {
-                this.rEP = value;
+                this.rep = value;
             }
         }
     }
